@@ -196,9 +196,9 @@ public class HelpTipsManager : MonoBehaviour
 	
 	public virtual void RepositionContentBoxTips (GameObject screen)
 	{
-		RectTransform refTab = screen.transform.Find("UpperPanel").GetComponent<RectTransform>() as RectTransform;
-		RectTransform tabsTab = screen.transform.Find("LowerPanel").GetComponent<RectTransform>() as RectTransform;
-		RectTransform contentTransform = (refMan.contentBox() as ContentBox).transform.GetComponent<RectTransform>() as RectTransform;
+		RectTransform refTab = screen.transform.Find("UpperPanel").GetComponent<RectTransform>();
+		RectTransform tabsTab = screen.transform.Find("LowerPanel").GetComponent<RectTransform>();
+		RectTransform contentTransform = refMan.contentBox().transform.GetComponent<RectTransform>();
 
 		//-- Get the boundaries for the box...
 		Rect contentBounds = new Rect(
@@ -277,7 +277,7 @@ public class HelpTipsManager : MonoBehaviour
 					else if ((ContentFlags)currTip.Key == ContentFlags.mainScreenSystemsFlag)
 					{
 						Vector3[] points = new Vector3[4];
-						(refMan.systemsTabManager() as SystemsTabManager).GetComponent<RectTransform>().GetWorldCorners(points);
+						refMan.systemsTabManager().GetComponent<RectTransform>().GetWorldCorners(points);
 
 						RectTransform rTabContainer = refScreen.transform.Find("SystemTrayPanel") as RectTransform;
 
@@ -373,7 +373,7 @@ public class HelpTipsManager : MonoBehaviour
 
 					if ((ContentFlags)currTip.Key == ContentFlags.atlasFlag || (ContentFlags)currTip.Key == ContentFlags.mainScreenNoSystemFlag) {
 						//-- Move the moveControls section up (if the eyeview bar is up)
-						if ((refMan.barController() as BottomBarControl).isBarUP() == showFlag)
+						if (refMan.barController().isBarUP() == showFlag)
 						{
 							rTabBMovePanel = refPortraitObj.transform.Find("MovePanel P1") as RectTransform;
 							rTabEMovePanel = refPortraitObj.transform.Find("MovePanel P2") as RectTransform;
@@ -390,7 +390,7 @@ public class HelpTipsManager : MonoBehaviour
 					else if ((ContentFlags)currTip.Key == ContentFlags.mainScreenSystemsFlag)
 					{
 						Vector3[] points = new Vector3[4];
-						(refMan.systemWheel() as SystemWheel).GetComponent<RectTransform>().GetWorldCorners(points);
+						refMan.systemWheel().GetComponent<RectTransform>().GetWorldCorners(points);
 
 						rTabContainer = refPortraitObj.transform.Find("SystemTrayPanel") as RectTransform;
 
@@ -422,7 +422,7 @@ public class HelpTipsManager : MonoBehaviour
 
 					if ((ContentFlags)currTip.Key == ContentFlags.atlasFlag || (ContentFlags)currTip.Key == ContentFlags.mainScreenNoSystemFlag) {
 						//-- Move the moveControls section up (if the eyeview bar is up)
-						if ((refMan.barController() as BottomBarControl).isBarUP() == showFlag)
+						if (refMan.barController().isBarUP() == showFlag)
 						{
 							rTabBMovePanel = refLandscapeObj.transform.Find("MovePanel L1") as RectTransform;
 							rTabEMovePanel = refLandscapeObj.transform.Find("MovePanel L2") as RectTransform;
@@ -438,7 +438,7 @@ public class HelpTipsManager : MonoBehaviour
 					else if ((ContentFlags)currTip.Key == ContentFlags.mainScreenSystemsFlag)
 					{
 						Vector3[] points = new Vector3[4];
-						(refMan.systemWheel() as SystemWheel).GetComponent<RectTransform>().GetWorldCorners(points);
+						refMan.systemWheel().GetComponent<RectTransform>().GetWorldCorners(points);
 						rTabContainer = refLandscapeObj.transform.Find("SystemTrayPanel") as RectTransform;
 
 						refTab = new Vector3(points[1].x, (points[1].y - points[0].y) / 2 + points[0].y, points[1].z);
@@ -490,7 +490,7 @@ public class HelpTipsManager : MonoBehaviour
 					if (loadedScreens[i].name.IndexOf((contentFlags[ContentFlags.mainScreenSystemsFlag] as TipState).prefabName) >= 0)
 					{
 						points = new Vector3[4];
-						(refMan.systemWheel() as SystemWheel).GetComponent<RectTransform>().GetWorldCorners(points);
+						refMan.systemWheel().GetComponent<RectTransform>().GetWorldCorners(points);
 
 						rTabContainer = loadedScreens[i].transform.Find("SystemTrayPanel") as RectTransform;
 
@@ -516,7 +516,7 @@ public class HelpTipsManager : MonoBehaviour
 					if (loadedScreensLandscape[i].name.IndexOf((contentFlags[ContentFlags.mainScreenSystemsFlag] as TipState).prefabName) >= 0)
 					{
 						points = new Vector3[4];
-						(refMan.systemWheel() as SystemWheel).GetComponent<RectTransform>().GetWorldCorners(points);
+						refMan.systemWheel().GetComponent<RectTransform>().GetWorldCorners(points);
 
 						rTabContainer = loadedScreensLandscape[i].transform.Find("SystemTrayPanel") as RectTransform;
 
