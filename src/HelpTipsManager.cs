@@ -237,8 +237,6 @@ public class HelpTipsManager : MonoBehaviour
 
 	public virtual void addTipsIPad ()
 	{
-		bool showFlag = true;
-
 		helpParent.SetActive(true);	//-- It needs to be active so we can add stuff to it.
 
 		//-- Create an empty container list of active screens.
@@ -254,7 +252,7 @@ public class HelpTipsManager : MonoBehaviour
 			TipState refTip = currTip.Value as TipState;
 
 			//-- Check for active screens
-			if (refTip.showState == showFlag && checkDependencies(refTip) == showFlag)
+			if (refTip.showState && checkDependencies(refTip))
 			{
 				// Resources.Load returns null when no prefab of that name exists under a Resources
 				// folder, and such a tip is skipped without error.
@@ -334,8 +332,6 @@ public class HelpTipsManager : MonoBehaviour
 	//-- iPhone's variant that adds the correct screens to the landscape and portrait objects.
 	public virtual void addTipsIPhone ()
 	{
-		bool showFlag = true;
-
 		helpParent.SetActive(true);	//-- It needs to be active so we can add stuff to it.
 		//-- Create an empty container list of active screens.
 		if (loadedScreens == null)
@@ -352,7 +348,7 @@ public class HelpTipsManager : MonoBehaviour
 			TipState refTip = currTip.Value as TipState;
 
 			//-- Check for active screens
-			if (refTip.showState == showFlag && checkDependencies(refTip) == showFlag)
+			if (refTip.showState && checkDependencies(refTip))
 			{
 				refPortrait = (GameObject)(Resources.Load("helpbox_prefabs/iphone/" + refTip.prefabName + "Portrait"));
 
@@ -373,7 +369,7 @@ public class HelpTipsManager : MonoBehaviour
 
 					if ((ContentFlags)currTip.Key == ContentFlags.atlasFlag || (ContentFlags)currTip.Key == ContentFlags.mainScreenNoSystemFlag) {
 						//-- Move the moveControls section up (if the eyeview bar is up)
-						if (refMan.barController().isBarUP() == showFlag)
+						if (refMan.barController().isBarUP())
 						{
 							rTabBMovePanel = refPortraitObj.transform.Find("MovePanel P1") as RectTransform;
 							rTabEMovePanel = refPortraitObj.transform.Find("MovePanel P2") as RectTransform;
@@ -422,7 +418,7 @@ public class HelpTipsManager : MonoBehaviour
 
 					if ((ContentFlags)currTip.Key == ContentFlags.atlasFlag || (ContentFlags)currTip.Key == ContentFlags.mainScreenNoSystemFlag) {
 						//-- Move the moveControls section up (if the eyeview bar is up)
-						if (refMan.barController().isBarUP() == showFlag)
+						if (refMan.barController().isBarUP())
 						{
 							rTabBMovePanel = refLandscapeObj.transform.Find("MovePanel L1") as RectTransform;
 							rTabEMovePanel = refLandscapeObj.transform.Find("MovePanel L2") as RectTransform;
