@@ -300,19 +300,19 @@ public class HelpTipsManager : MonoBehaviour
 					}
 					else if ((ContentFlags)currTip.Key == ContentFlags.mainScreenTouchFlag)
 					{
-						GameObject louPanel = refScreen.transform.Find("AltPanel P1").gameObject;
-						GameObject lanPanel = refScreen.transform.Find("AltPanel L1").gameObject;
+						GameObject portraitPanel = refScreen.transform.Find("AltPanel P1").gameObject;
+						GameObject landscapePanel = refScreen.transform.Find("AltPanel L1").gameObject;
 						// Landscape applies only when the screen is strictly wider than tall, so a
 						// square screen takes the portrait panel.
 						if (Screen.width > Screen.height)
 						{
-							louPanel.SetActive(false);
-							lanPanel.SetActive(true);
+							portraitPanel.SetActive(false);
+							landscapePanel.SetActive(true);
 						}
 						else
 						{
-							lanPanel.SetActive(false);
-							louPanel.SetActive(true);
+							landscapePanel.SetActive(false);
+							portraitPanel.SetActive(true);
 						}
 					}
 					else if ((ContentFlags)currTip.Key == ContentFlags.atlasSwipableFlag)
@@ -545,17 +545,17 @@ public class HelpTipsManager : MonoBehaviour
 					RepositionContentBoxTips(loadedScreens[i]);
 				else if (loadedScreens[i].name.IndexOf((contentFlags[ContentFlags.atlasQuickviewsNotFavoritesFlag] as TipState).prefabName) >= 0)
 				{
-					GameObject louPanel = loadedScreens[i].transform.Find("AltPanel P1").gameObject;
-					GameObject lanPanel = loadedScreens[i].transform.Find("AltPanel L1").gameObject;
+					GameObject portraitPanel = loadedScreens[i].transform.Find("AltPanel P1").gameObject;
+					GameObject landscapePanel = loadedScreens[i].transform.Find("AltPanel L1").gameObject;
 					if (Screen.width > Screen.height)
 					{
-						louPanel.SetActive(false);
-						lanPanel.SetActive(true);
+						portraitPanel.SetActive(false);
+						landscapePanel.SetActive(true);
 					}
 					else
 					{
-						lanPanel.SetActive(false);
-						louPanel.SetActive(true);
+						landscapePanel.SetActive(false);
+						portraitPanel.SetActive(true);
 					}
 				}
 			}
